@@ -1,0 +1,261 @@
+using System;
+using System.IO;
+using System.ComponentModel;
+using System.Collections.Generic;
+
+namespace PhotoTrack.Logic
+{
+    /// <summary>
+    /// Owns the photo and flight lists bound to the UI. Each change to them is sent back through
+    /// Async.RunBase so it happens on the UI thread.
+    /// </summary>
+    class DataController
+    {
+        private BindingList<IGCFile> igcFiles = new BindingList<IGCFile>();
+        private BindingList<GPSImage> imageFiles = new BindingList<GPSImage>();
+
+        public DataController()
+        {
+
+        }
+
+        /// <summary>
+        /// For each photo, the already loaded flights are tried for a position before the photo is
+        /// added.
+        /// </summary>
+        public void AddImageFilesAsync(string[] filenames, AsyncErrorHandler errorHandler)
+        {
+            // Matching here reads igcFiles from the worker thread while the UI thread may be
+            // adding to it.
+            Async.Run(new RunAsyncDelegate(delegate(Async worker)
+            {
+                foreach (string filename in filenames)
+                {
+                    GPSImage image = new GPSImage(filename);
+                    Coordinate? tmpCoord = TryGetCoordinate(image);
+                    if (tmpCoord.HasValue)
+                    {
+                        image.Coordinate = tmpCoord;
+                    }
+                    AddImageFile(worker, image);
+                }
+            }), errorHandler);
+        }
+
+        private void AddImageFile(Async worker, GPSImage image)
+        {
+            worker.RunBase(delegate()
+            {
+                imageFiles.Add(image);
+            });
+        }
+
+        /// <summary>
+        /// Once a flight is parsed, the photos already loaded that still lack a position are
+        /// matched against it.
+        /// </summary>
+        public void AddIgcFilesAsync(string[] filenames, AsyncErrorHandler errorHandler)
+        {
+            Async.Run(new RunAsyncDelegate(delegate(Async worker)
+            {
+                foreach (string filename in filenames)
+                {
+                    IGCFile igc = new IGCFile(filename);
+                    // The matching runs on the worker before the flight is added, using the image
+                    // list as it stands at that moment.
+                    Dictionary<GPSImage, Coordinate> images = TryGetCoordinates(igc);
+                    worker.RunBase(delegate { igcFiles.Add(igc); });
+                    foreach (var p in images)
+                    {
+                        SetImageCoordinate(worker, p.Key, p.Value);
+                    }
+                }
+            }), errorHandler);
+        }
+
+        private void SetImageCoordinate(Async worker, GPSImage image, Coordinate coord)
+        {
+            worker.RunBase(delegate
+            {
+                image.Coordinate = coord;
+            });
+        }
+
+        /// <summary>
+        /// When images are embedded, placemarks must point at the folder inside the archive, so the
+        /// remote path is forced to KmzWriter.IMAGE_PATH. This changes the caller's settings object
+        /// if KmzSettings is a class.
+        /// </summary>
+        public void WriteKMZFile(string path, KmzSettings settings, RunBaseDelegate finished, AsyncErrorHandler errorHandler)
+        {
+            Async.Run(new RunAsyncDelegate(delegate(Async worker)
+            {
+                if (settings.embedImages)
+                {
+                    settings.useRemotePath = true;
+                    settings.remotePath = KmzWriter.IMAGE_PATH;
+                }
+
+                // The KML is built in a temporary file and then copied into the archive as
+                // doc.kml.
+                string tempKml = Path.GetTempFileName();
+                WriteKMLFile(tempKml, settings);
+
+                using (KmzWriter kmz = new KmzWriter(path))
+                {
+                    kmz.WriteKml(tempKml);
+                    // Only photos with a position are embedded, which matches the placemarks
+                    // written in WriteKMLFile.
+                    if (settings.embedImages)
+                    {
+                        foreach (GPSImage image in imageFiles)
+                        {
+                            if (image.Coordinate.HasValue)
+                            {
+                                kmz.WriteImage(image);
+                            }
+                        }
+                    }
+                }
+
+                // The temporary file is left behind if writing the archive throws.
+                File.Delete(tempKml);
+
+                worker.RunBase(finished);
+            }), errorHandler);
+        }
+
+        private void WriteKMLFile(string filename, KmzSettings settings)
+        {
+            string photoStyleId = "photostyle";
+            string lineStyleId = "trackstyle";
+
+            using (KmlWriter kml = new KmlWriter(new FileStream(filename, FileMode.Create)))
+            {
+                kml.WriteIconStyle(photoStyleId, "root://icons/palette-4.png");
+                kml.WriteLineStyle(lineStyleId, "ff0000ff", 2);
+                foreach (GPSImage image in imageFiles)
+                {
+                    if (image.Coordinate.HasValue)
+                    {
+                        // IMAGE_PATH already ends with '/', so the embedded case gives
+                        // "images//name.jpg".
+                        string path = settings.useRemotePath
+                                              ? settings.remotePath + "/"
+                                              : image.DirectoryName + "\\";
+                        kml.WriteImage(photoStyleId, image, settings.displayImageNames, path);
+                    }
+                }
+
+                if (settings.includeTracks)
+                {
+                    foreach (IGCFile igc in igcFiles)
+                    {
+                        kml.WriteTrack(lineStyleId, igc, igc.Filename);
+                    }
+                }
+            }
+        }
+
+        private Dictionary<GPSImage, Coordinate> TryGetCoordinates()
+        {
+            Dictionary<GPSImage, Coordinate> coordinates = new Dictionary<GPSImage, Coordinate>();
+            Coordinate? tmpCoord;
+            foreach (GPSImage image in imageFiles)
+            {
+                tmpCoord = TryGetCoordinate(image);
+                if (tmpCoord.HasValue)
+                {
+                    coordinates.Add(image, tmpCoord.Value);
+                }
+            }
+            return coordinates;
+        }
+
+        /// <summary>
+        /// A match needs the photo to have no position yet and to fall on the same day as the
+        /// flight. The nearest trackpoint within 10 seconds wins, since 100,000,000 ticks is 10 s.
+        /// </summary>
+        private Coordinate? TryGetCoordinate(GPSImage image, IGCFile igc)
+        {
+            Coordinate? coordinate = null;
+            if (!image.Coordinate.HasValue && igc.Date == image.Date)
+            {
+                // long.MaxValue marks that no candidate was found. Without a photo time nothing
+                // can match and the result is null.
+                long timeDiff = long.MaxValue;
+                Coordinate coordinateCandidate = new Coordinate();
+                foreach (Trackpoint trackpoint in igc.Trackpoints)
+                {
+                    if (image.Time.HasValue)
+                    {
+                        long tmpTimeDiff = Math.Abs(trackpoint.Time.Ticks - image.Time.Value.Ticks);
+                        if (tmpTimeDiff < 100000000 && tmpTimeDiff < timeDiff)
+                        {
+                            coordinateCandidate = trackpoint.Coordinate;
+                            timeDiff = tmpTimeDiff;
+                        }
+                    }
+                }
+                if (timeDiff < long.MaxValue)
+                {
+                    coordinate = coordinateCandidate;
+                }
+            }
+            return coordinate;
+        }
+
+        /// <summary>
+        /// Every flight is tried in turn, and a later match replaces an earlier one, so the last
+        /// flight in the list wins.
+        /// </summary>
+        private Coordinate? TryGetCoordinate(GPSImage image)
+        {
+            Coordinate? coordinate = null;
+            if (!image.Coordinate.HasValue)
+            {
+                Coordinate? tmpCoord;
+                foreach (IGCFile igc in igcFiles)
+                {
+                    tmpCoord = TryGetCoordinate(image, igc);
+                    if (tmpCoord.HasValue)
+                    {
+                        coordinate = tmpCoord;
+                    }
+                }
+            }
+            return coordinate;
+        }
+
+        private Dictionary<GPSImage, Coordinate> TryGetCoordinates(IGCFile igc)
+        {
+            Dictionary<GPSImage, Coordinate> coordinates = new Dictionary<GPSImage, Coordinate>();
+            Coordinate? tmpCoord;
+            foreach (GPSImage image in imageFiles)
+            {
+                tmpCoord = TryGetCoordinate(image, igc);
+                if (tmpCoord.HasValue)
+                {
+                    coordinates.Add(image, tmpCoord.Value);
+                }
+            }
+            return coordinates;
+        }
+
+        public BindingList<IGCFile> IGCFiles
+        {
+            get
+            {
+                return igcFiles;
+            }
+        }
+
+        public BindingList<GPSImage> ImageFiles
+        {
+            get
+            {
+                return imageFiles;
+            }
+        }
+    }
+}
