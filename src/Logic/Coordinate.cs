@@ -78,7 +78,7 @@ namespace PhotoTrack.Logic
 
         /// <summary>
         /// Reads the IGC fixed-width position DDMMmmmN DDDMMmmmE. The minutes carry three implied
-        /// decimals, e.g. "4728123N" is 47 + 28/60 + 123/60000 ≈ 47.47205.
+        /// decimals, e.g. "4728123N" is 47 + 28/60 + 123/60000 ≈ 47.46872.
         /// </summary>
         public static Coordinate Parse(string coordinate, string height)
         {

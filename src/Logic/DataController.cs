@@ -83,7 +83,7 @@ namespace PhotoTrack.Logic
 
         /// <summary>
         /// When images are embedded, placemarks must point at the folder inside the archive, so the
-        /// remote path is forced to KmzWriter.IMAGE_PATH. This changes the caller's settings object
+        /// remote path is forced to KmzWriter.IMAGE_PATH without its closing '/'. This changes the caller's settings object
         /// if KmzSettings is a class.
         /// </summary>
         public void WriteKMZFile(string path, KmzSettings settings, RunBaseDelegate finished, AsyncErrorHandler errorHandler)
@@ -93,7 +93,7 @@ namespace PhotoTrack.Logic
                 if (settings.embedImages)
                 {
                     settings.useRemotePath = true;
-                    settings.remotePath = KmzWriter.IMAGE_PATH;
+                    settings.remotePath = KmzWriter.IMAGE_PATH.TrimEnd('/');
                 }
 
                 // The KML is built in a temporary file and then copied into the archive as
@@ -138,8 +138,6 @@ namespace PhotoTrack.Logic
                 {
                     if (image.Coordinate.HasValue)
                     {
-                        // IMAGE_PATH already ends with '/', so the embedded case gives
-                        // "images//name.jpg".
                         string path = settings.useRemotePath
                                               ? settings.remotePath + "/"
                                               : image.DirectoryName + "\\";
