@@ -56,7 +56,6 @@ namespace PhotoTrack.UI
             settings.remotePath = remotePathTextBox.Text;
             settings.displayImageNames = displayImageNamesCheckBox.Checked;
             settings.includeTracks = includeTracksCheckBox.Checked;
-            statusLabel.Text = "Writing " + path + "…";
             dataController.WriteKMZFile(path, settings, delegate
             {
                 statusLabel.Text = "KMZ written: " + path;
@@ -85,7 +84,6 @@ namespace PhotoTrack.UI
             {
                 message += Environment.NewLine + e.InnerException.Message;
             }
-            statusLabel.Text = "";
             MessageBox.Show(this, message, Text, MessageBoxButtons.OK, MessageBoxIcon.Error);
         }
 
