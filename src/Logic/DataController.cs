@@ -83,8 +83,8 @@ namespace PhotoTrack.Logic
 
         /// <summary>
         /// When images are embedded, placemarks must point at the folder inside the archive, so the
-        /// remote path is forced to KmzWriter.IMAGE_PATH without its closing '/'. This changes the caller's settings object
-        /// if KmzSettings is a class.
+        /// remote path is forced to KmzWriter.IMAGE_PATH without its closing '/', which WriteKMLFile
+        /// adds. This changes the caller's settings object if KmzSettings is a class.
         /// </summary>
         public void WriteKMZFile(string path, KmzSettings settings, RunBaseDelegate finished, AsyncErrorHandler errorHandler)
         {

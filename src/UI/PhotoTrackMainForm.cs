@@ -1,6 +1,5 @@
 using System;
 using System.Diagnostics;
-using System.Drawing;
 using System.Windows.Forms;
 using PhotoTrack.Logic;
 using PhotoTrack.Properties;
