@@ -66,9 +66,10 @@ namespace PhotoTrack.Logic
             {
                 hStr = "m";
             }
-            // The height is always printed, but the "m" unit is added only when the height is not
+            // The degrees are printed without sign, since the letters give the hemisphere. The
+            // height is always printed, but the "m" unit is added only when the height is not
             // zero.
-            return String.Format("{0:f5}°{1} {2:f5}°{3} {4}{5}", latitude, ns, longitude, ew, height, hStr);
+            return String.Format("{0:f5}°{1} {2:f5}°{3} {4}{5}", Math.Abs(latitude), ns, Math.Abs(longitude), ew, height, hStr);
         }
 
         public static Coordinate Parse(string coordinate)

@@ -25,27 +25,29 @@ namespace PhotoTrack.Logic
         /// </summary>
         public void AddImageFilesAsync(string[] filenames, AsyncErrorHandler errorHandler)
         {
-            // Matching here reads igcFiles from the worker thread while the UI thread may be
-            // adding to it.
             Async.Run(new RunAsyncDelegate(delegate(Async worker)
             {
                 foreach (string filename in filenames)
                 {
                     GPSImage image = new GPSImage(filename);
-                    Coordinate? tmpCoord = TryGetCoordinate(image);
-                    if (tmpCoord.HasValue)
-                    {
-                        image.Coordinate = tmpCoord;
-                    }
                     AddImageFile(worker, image);
                 }
             }), errorHandler);
         }
 
+        /// <summary>
+        /// The photo is matched on the UI thread in the step that adds it, so no flight is added
+        /// between the two.
+        /// </summary>
         private void AddImageFile(Async worker, GPSImage image)
         {
             worker.RunBase(delegate()
             {
+                Coordinate? tmpCoord = TryGetCoordinate(image);
+                if (tmpCoord.HasValue)
+                {
+                    image.Coordinate = tmpCoord;
+                }
                 imageFiles.Add(image);
             });
         }
@@ -61,14 +63,17 @@ namespace PhotoTrack.Logic
                 foreach (string filename in filenames)
                 {
                     IGCFile igc = new IGCFile(filename);
-                    // The matching runs on the worker before the flight is added, using the image
-                    // list as it stands at that moment.
-                    Dictionary<GPSImage, Coordinate> images = TryGetCoordinates(igc);
-                    worker.RunBase(delegate { igcFiles.Add(igc); });
-                    foreach (var p in images)
+                    // The matching runs on the UI thread in the step that adds the flight, using
+                    // the image list as it stands at that moment.
+                    worker.RunBase(delegate
                     {
-                        SetImageCoordinate(worker, p.Key, p.Value);
-                    }
+                        Dictionary<GPSImage, Coordinate> images = TryGetCoordinates(igc);
+                        igcFiles.Add(igc);
+                        foreach (var p in images)
+                        {
+                            p.Key.Coordinate = p.Value;
+                        }
+                    });
                 }
             }), errorHandler);
         }
@@ -84,10 +89,17 @@ namespace PhotoTrack.Logic
         /// <summary>
         /// When images are embedded, placemarks must point at the folder inside the archive, so the
         /// remote path is forced to KmzWriter.IMAGE_PATH without its closing '/', which WriteKMLFile
-        /// adds. This changes the caller's settings object if KmzSettings is a class.
+        /// adds. This changes the caller's settings object if KmzSettings is a class. The flights and
+        /// the photos that have a position are copied here, on the UI thread, since the UI may add
+        /// flights and photos or set positions while the worker writes.
         /// </summary>
         public void WriteKMZFile(string path, KmzSettings settings, RunBaseDelegate finished, AsyncErrorHandler errorHandler)
         {
+            List<GPSImage> images = new List<GPSImage>(imageFiles).FindAll(delegate(GPSImage image)
+            {
+                return image.Coordinate.HasValue;
+            });
+            List<IGCFile> igcs = new List<IGCFile>(igcFiles);
             Async.Run(new RunAsyncDelegate(delegate(Async worker)
             {
                 if (settings.embedImages)
@@ -97,35 +109,39 @@ namespace PhotoTrack.Logic
                 }
 
                 // The KML is built in a temporary file and then copied into the archive as
-                // doc.kml.
+                // doc.kml. The temporary file is deleted even if writing the archive throws.
                 string tempKml = Path.GetTempFileName();
-                WriteKMLFile(tempKml, settings);
-
-                using (KmzWriter kmz = new KmzWriter(path))
+                try
                 {
-                    kmz.WriteKml(tempKml);
-                    // Only photos with a position are embedded, which matches the placemarks
-                    // written in WriteKMLFile.
-                    if (settings.embedImages)
+                    WriteKMLFile(tempKml, settings, images, igcs);
+
+                    using (KmzWriter kmz = new KmzWriter(path))
                     {
-                        foreach (GPSImage image in imageFiles)
+                        kmz.WriteKml(tempKml);
+                        // Only photos with a position are embedded, which matches the placemarks
+                        // written in WriteKMLFile.
+                        if (settings.embedImages)
                         {
-                            if (image.Coordinate.HasValue)
+                            foreach (GPSImage image in images)
                             {
-                                kmz.WriteImage(image);
+                                if (image.Coordinate.HasValue)
+                                {
+                                    kmz.WriteImage(image);
+                                }
                             }
                         }
                     }
                 }
-
-                // The temporary file is left behind if writing the archive throws.
-                File.Delete(tempKml);
+                finally
+                {
+                    File.Delete(tempKml);
+                }
 
                 worker.RunBase(finished);
             }), errorHandler);
         }
 
-        private void WriteKMLFile(string filename, KmzSettings settings)
+        private void WriteKMLFile(string filename, KmzSettings settings, List<GPSImage> images, List<IGCFile> igcs)
         {
             string photoStyleId = "photostyle";
             string lineStyleId = "trackstyle";
@@ -134,20 +150,27 @@ namespace PhotoTrack.Logic
             {
                 kml.WriteIconStyle(photoStyleId, "root://icons/palette-4.png");
                 kml.WriteLineStyle(lineStyleId, "ff0000ff", 2);
-                foreach (GPSImage image in imageFiles)
+                List<string> filenames = new List<string>();
+                foreach (GPSImage image in images)
                 {
                     if (image.Coordinate.HasValue)
                     {
                         string path = settings.useRemotePath
-                                              ? settings.remotePath + "/"
+                                              ? settings.remotePath.TrimEnd('/') + "/"
                                               : image.DirectoryName + "\\";
+                        if (settings.embedImages)
+                        {
+                            // Photos that share a file name are linked in the folders that
+                            // KmzWriter embeds them in.
+                            path += KmzWriter.ImageSubfolder(image, filenames);
+                        }
                         kml.WriteImage(photoStyleId, image, settings.displayImageNames, path);
                     }
                 }
 
                 if (settings.includeTracks)
                 {
-                    foreach (IGCFile igc in igcFiles)
+                    foreach (IGCFile igc in igcs)
                     {
                         kml.WriteTrack(lineStyleId, igc, igc.Filename);
                     }

@@ -22,9 +22,9 @@ namespace PhotoTrack.Logic
             bool hasDate = false;
             try
             {
-                // FileMode.Open needs the file to exist; the stream is opened with default
-                // sharing.
-                using (StreamReader sr = new StreamReader(new FileStream(path, FileMode.Open)))
+                // FileMode.Open needs the file to exist; the stream is opened for reading only,
+                // with default sharing.
+                using (StreamReader sr = new StreamReader(new FileStream(path, FileMode.Open, FileAccess.Read)))
                 {
                     while (!sr.EndOfStream)
                     {
@@ -36,12 +36,13 @@ namespace PhotoTrack.Logic
                             date = DateTime.ParseExact(line.Substring(5, 6), "ddMMyy", CultureInfo.InvariantCulture);
                             hasDate = true;
                         }
-                        else if (line[0] == 'B')
+                        else if (line.StartsWith("B"))
                         {
-                            // The B record time is UTC. It is turned into local time so it
-                            // compares with the EXIF camera time, which has no zone.
+                            // The B record time is UTC. It is turned into local time on the
+                            // flight's date, with that day's offset, so it compares with the EXIF
+                            // camera time, which has no zone.
                             DateTime timeTmp = DateTime.ParseExact(line.Substring(1, 6), "HHmmss", CultureInfo.InvariantCulture);
-                            timeTmp = TimeZone.CurrentTimeZone.ToLocalTime(timeTmp);
+                            timeTmp = TimeZone.CurrentTimeZone.ToLocalTime(date.Add(timeTmp.TimeOfDay));
                             // Only the time of day is kept, so a flight that crosses local
                             // midnight wraps around while the date stays the HFDTE date.
                             TimeSpan time = new TimeSpan(0, timeTmp.Hour, timeTmp.Minute, timeTmp.Second);

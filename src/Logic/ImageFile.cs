@@ -21,27 +21,27 @@ namespace PhotoTrack.Logic
             try
             {
                 this.path = path;
-                // The Image is never disposed, so the file stays open until the object is
-                // collected.
-                Image image = Image.FromFile(path);
-                foreach (PropertyItem p in image.PropertyItems)
+                using (Image image = Image.FromFile(path))
                 {
-                    if (p.Id == 0x0132) // PropertyTag.DateTime
+                    foreach (PropertyItem p in image.PropertyItems)
                     {
-                        string valueStr = Encoding.Default.GetString(p.Value);
-                        // The EXIF ASCII value ends in a NUL byte, which is cut off before
-                        // parsing, e.g. "2012:07:14 13:05:22\0".
-                        valueStr = valueStr.Substring(0, valueStr.Length - 1);
-                        try
+                        if (p.Id == 0x0132) // PropertyTag.DateTime
                         {
-                            // A malformed date is skipped on purpose, so the image still loads
-                            // without a time.
-                            created = DateTime.ParseExact(valueStr, "yyyy:MM:dd HH:mm:ss", CultureInfo.InvariantCulture);
+                            string valueStr = Encoding.Default.GetString(p.Value);
+                            // The EXIF ASCII value ends in a NUL byte, which is cut off before
+                            // parsing, e.g. "2012:07:14 13:05:22\0".
+                            valueStr = valueStr.Substring(0, valueStr.Length - 1);
+                            try
+                            {
+                                // A malformed date is skipped on purpose, so the image still loads
+                                // without a time.
+                                created = DateTime.ParseExact(valueStr, "yyyy:MM:dd HH:mm:ss", CultureInfo.InvariantCulture);
+                            }
+                            catch (Exception)
+                            {
+                            }
+                            break;
                         }
-                        catch (Exception)
-                        {
-                        }
-                        break;
                     }
                 }
             }

@@ -1,6 +1,7 @@
 using System.IO;
 using System;
 using System.Globalization;
+using System.Security;
 
 namespace PhotoTrack.Logic
 {
@@ -63,9 +64,8 @@ namespace PhotoTrack.Logic
             string path = directory + image.Filename;
             Coordinate coordinate = image.Coordinate.Value;
             sw.WriteLine("<Placemark>");
-            // Names and paths go out without XML escaping, so a '&' or '<' in a file name breaks
-            // the document.
-            sw.WriteLine("<name>{0}</name>", displayImageName ? image.Imagename : "");
+            // Names are XML-escaped, so a '&' or '<' in a file name keeps the document valid.
+            sw.WriteLine("<name>{0}</name>", displayImageName ? SecurityElement.Escape(image.Imagename) : "");
             // The image link lives in a CDATA description, so Google Earth shows the photo in the
             // balloon.
             sw.WriteLine("<description><![CDATA[<img src=\"{0}\">]]></description>", path);
@@ -83,7 +83,7 @@ namespace PhotoTrack.Logic
         public void WriteTrack(string lineStyle, IGCFile igc, string name)
         {
             sw.WriteLine("<Placemark>");
-            sw.WriteLine("<name>{0}</name>", name);
+            sw.WriteLine("<name>{0}</name>", SecurityElement.Escape(name));
             sw.WriteLine("<styleUrl>#{0}</styleUrl>", lineStyle);
             sw.WriteLine("<LineString>");
             sw.WriteLine("<altitudeMode>absolute</altitudeMode>");

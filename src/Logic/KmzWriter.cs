@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
 using C1.C1Zip;
 
@@ -16,14 +17,14 @@ namespace PhotoTrack.Logic
         private C1ZipFile kmz;
         private Stream kmlStream;
         private bool closed = false;
+        private List<string> imageFilenames = new List<string>();
 
         public KmzWriter(string path)
         {
             this.path = path;
             kmz = new C1ZipFile();
             kmz.Create(path);
-            // An entry writer for doc.kml is opened here while WriteKml also adds doc.kml, which
-            // can produce two entries with the same name.
+            // The entry writer for doc.kml is opened here; WriteKml writes the KML through it.
             kmlStream = kmz.Entries.OpenWriter(KML_FILENAME, false);
         }
 
@@ -37,13 +38,28 @@ namespace PhotoTrack.Logic
 
         public void WriteKml(string filename)
         {
-            kmz.Entries.Add(filename, KML_FILENAME);
+            using (Stream kml = File.OpenRead(filename))
+            {
+                kml.CopyTo(kmlStream);
+            }
+            kmlStream.Close();
         }
 
         public void WriteImage(ImageFile image)
         {
-            // Images with the same file name from different folders end up at the same entry path.
-            kmz.Entries.Add(image.Path, IMAGE_PATH + image.Filename);
+            kmz.Entries.Add(image.Path, IMAGE_PATH + ImageSubfolder(image, imageFilenames) + image.Filename);
+        }
+
+        /// <summary>
+        /// The folder below IMAGE_PATH for an image: none for the first image of a file name, and a
+        /// numbered one for each later image of the same name from another folder. Filenames holds
+        /// the names of the images placed so far, in order, and gains this one.
+        /// </summary>
+        public static string ImageSubfolder(ImageFile image, List<string> filenames)
+        {
+            int earlier = filenames.FindAll(delegate(string name) { return name == image.Filename; }).Count;
+            filenames.Add(image.Filename);
+            return earlier == 0 ? "" : earlier + "/";
         }
 
         public void Close()

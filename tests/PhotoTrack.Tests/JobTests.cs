@@ -5,6 +5,7 @@ using System.IO;
 using System.IO.Compression;
 using System.Text.RegularExpressions;
 using System.Threading;
+using System.Xml.Linq;
 using PhotoTrack.Logic;
 using Xunit;
 
@@ -43,8 +44,12 @@ namespace PhotoTrack.Tests
                 TestData.Fix(time + TimeSpan.FromSeconds(3), TestData.Position, 'A', 1234),
                 TestData.Fix(time + TimeSpan.FromSeconds(9), "4729000N01013000E", 'A', 1300));
 
-            controller.AddIgcFilesAsync(new string[] { flight }, null);
-            TestData.WaitFor(() => controller.ImageFiles[0].Coordinate.HasValue);
+            // Another program reads the flight and lets others only read it.
+            using (File.Open(flight, FileMode.Open, FileAccess.Read, FileShare.Read))
+            {
+                controller.AddIgcFilesAsync(new string[] { flight }, null);
+                TestData.WaitFor(() => controller.ImageFiles[0].Coordinate.HasValue);
+            }
             IGCFile igc = controller.IGCFiles[0];
             Assert.Equal(new DateTime(2012, 7, 14), igc.Date);
             Assert.Equal(time - TimeSpan.FromSeconds(8), igc.Start);
@@ -65,13 +70,13 @@ namespace PhotoTrack.Tests
         public void WriteKmz_HoldsPlacemarkTrackAndEmbeddedPhotos_OrLinksRemotePath()
         {
             TimeSpan time = TestData.PhotoTime.TimeOfDay;
-            string flight = data.File("flight.igc", "HFDTE140712",
+            string flight = data.File("flight&1.igc", "HFDTE140712",
                 TestData.Fix(time, TestData.Position, 'A', 1234),
                 TestData.Fix(time + TimeSpan.FromMinutes(1), "4729000N01013000E", 'A', 1300));
             controller.AddIgcFilesAsync(new string[] { flight }, null);
             TestData.WaitFor(() => controller.IGCFiles.Count == 1);
-            controller.AddImageFilesAsync(new string[] { data.Photo("IMG_1.jpg") }, null);
-            TestData.WaitFor(() => controller.ImageFiles.Count == 1);
+            controller.AddImageFilesAsync(new string[] { data.Photo("IMG_1.jpg"), new TestData().Photo("IMG_1.jpg"), data.Photo("A&B.jpg") }, null);
+            TestData.WaitFor(() => controller.ImageFiles.Count == 3);
 
             KmzSettings settings = new KmzSettings();
             settings.embedImages = true;
@@ -79,13 +84,18 @@ namespace PhotoTrack.Tests
             settings.displayImageNames = true;
             Dictionary<string, string> kmz = WriteKmz(settings);
             string kml = kmz["doc.kml"];
+            XDocument.Parse(kml);
             Assert.Contains("<name>IMG_1</name>", kml);
             Assert.Matches(@"<coordinates>10\.20575,47\.4687\d*,1234</coordinates>", kml);
             Assert.Contains("<LineString>", kml);
             Assert.Matches(@"\s10\.2166\d*,47\.4833\d*,1300\s", kml);
-            string link = Regex.Match(kml, "<img src=\"([^\"]*)\">").Groups[1].Value;
-            Assert.Equal("images/IMG_1.jpg", link);
-            Assert.True(kmz.ContainsKey(link));
+            List<string> links = new List<string>();
+            foreach (Match link in Regex.Matches(kml, "<img src=\"([^\"]*)\">"))
+            {
+                links.Add(link.Groups[1].Value);
+                Assert.True(kmz.ContainsKey(link.Groups[1].Value));
+            }
+            Assert.Equal(new string[] { "images/IMG_1.jpg", "images/1/IMG_1.jpg", "images/A&B.jpg" }, links);
 
             settings = new KmzSettings();
             settings.useRemotePath = true;

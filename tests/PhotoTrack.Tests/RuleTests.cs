@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using System.Threading;
 using PhotoTrack.Logic;
 using Xunit;
 
@@ -15,14 +16,15 @@ namespace PhotoTrack.Tests
         private TestData data = new TestData();
 
         [Theory]
-        [InlineData("4728123N01012345E", 47.46872, 10.20575)]
-        [InlineData("4728123S01012345W", -47.46872, -10.20575)]
-        public void CoordinateParse_ReadsMinutesWithThreeDecimals_AndSignOfHemisphere(string text, double latitude, double longitude)
+        [InlineData("4728123N01012345E", 47.46872, 10.20575, "47.46872°N 10.20575°E 1234m")]
+        [InlineData("4728123S01012345W", -47.46872, -10.20575, "47.46872°S 10.20575°W 1234m")]
+        public void CoordinateParse_ReadsMinutesWithThreeDecimals_AndSignOfHemisphere(string text, double latitude, double longitude, string shown)
         {
             Coordinate coordinate = Coordinate.Parse(text, "1234");
             Assert.Equal(latitude, coordinate.Latitude, 5);
             Assert.Equal(longitude, coordinate.Longitude, 5);
             Assert.Equal(1234, coordinate.Altitude);
+            Assert.Equal(shown, coordinate.ToString().Replace(',', '.'));
         }
 
         [Theory]
@@ -73,6 +75,27 @@ namespace PhotoTrack.Tests
             controller.AddImageFilesAsync(new string[] { data.Photo("IMG_1.jpg") }, null);
             TestData.WaitFor(() => controller.ImageFiles.Count == 1);
             Assert.False(controller.ImageFiles[0].Coordinate.HasValue);
+        }
+
+        [Fact]
+        public void Photo_LoadedWhileFlightLoads_GetsPositionFromIt()
+        {
+            SerialContext context = new SerialContext();
+            SynchronizationContext.SetSynchronizationContext(context);
+            DataController controller = new DataController();
+            // The UI thread is busy while the photo and then the flight are read.
+            ManualResetEvent busy = new ManualResetEvent(false);
+            context.Post(delegate { busy.WaitOne(); }, null);
+            TestData.WaitFor(() => context.Pending == 0);
+            controller.AddImageFilesAsync(new string[] { data.Photo("IMG_1.jpg") }, null);
+            TestData.WaitFor(() => context.Pending == 2);
+            controller.AddIgcFilesAsync(new string[] { data.File("flight.igc", "HFDTE140712", TestData.Fix(TestData.PhotoTime.TimeOfDay, TestData.Position, 'A', 1234)) }, null);
+            TestData.WaitFor(() => context.Pending == 4);
+            ManualResetEvent done = new ManualResetEvent(false);
+            context.Post(delegate { done.Set(); }, null);
+            busy.Set();
+            Assert.True(done.WaitOne(10000));
+            Assert.True(controller.ImageFiles[0].Coordinate.HasValue);
         }
 
         [Fact]

@@ -29,6 +29,17 @@ namespace PhotoTrack.Tests
             thread.Start();
         }
 
+        /// <summary>
+        /// The steps posted and not yet started.
+        /// </summary>
+        public int Pending
+        {
+            get
+            {
+                return steps.Count;
+            }
+        }
+
         public override void Post(SendOrPostCallback d, object state)
         {
             steps.Add(delegate { d(state); });
@@ -66,11 +77,12 @@ namespace PhotoTrack.Tests
         }
 
         /// <summary>
-        /// A B record at the given local time of day, written as UTC as an IGC logger does.
+        /// A B record at the given local time of day on the photo's day, written as UTC as an IGC
+        /// logger does.
         /// </summary>
         public static string Fix(TimeSpan local, string position, char validity, int gpsAltitude)
         {
-            DateTime utc = TimeZone.CurrentTimeZone.ToUniversalTime(DateTime.Today + local);
+            DateTime utc = TimeZone.CurrentTimeZone.ToUniversalTime(PhotoTime.Date + local);
             return "B" + utc.ToString("HHmmss") + position + validity + "00000" + gpsAltitude.ToString("00000");
         }
 
