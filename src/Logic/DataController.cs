@@ -78,14 +78,6 @@ namespace PhotoTrack.Logic
             }), errorHandler);
         }
 
-        private void SetImageCoordinate(Async worker, GPSImage image, Coordinate coord)
-        {
-            worker.RunBase(delegate
-            {
-                image.Coordinate = coord;
-            });
-        }
-
         /// <summary>
         /// When images are embedded, placemarks must point at the folder inside the archive, so the
         /// remote path is forced to KmzWriter.IMAGE_PATH without its closing '/', which WriteKMLFile
