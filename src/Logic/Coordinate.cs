@@ -87,9 +87,9 @@ namespace PhotoTrack.Logic
             string errorMsg = "Invalid coordinate format.";
             try
             {
-                coordObj.latitude = Int32.Parse((coordinate.Substring(0, 2)));
-                coordObj.latitude += Int32.Parse((coordinate.Substring(2, 2))) / 60.0;
-                coordObj.latitude += Int32.Parse((coordinate.Substring(4, 3))) / 60000.0;
+                coordObj.latitude = Int32.Parse(coordinate.Substring(0, 2));
+                coordObj.latitude += Int32.Parse(coordinate.Substring(2, 2)) / 60.0;
+                coordObj.latitude += Int32.Parse(coordinate.Substring(4, 3)) / 60000.0;
                 // The hemisphere letter must be N or S, and then E or W at index 16; any other
                 // letter is rejected.
                 if (coordinate[7] == 'S')
@@ -103,9 +103,9 @@ namespace PhotoTrack.Logic
                 {
                     throw new Exception(errorMsg);
                 }
-                coordObj.longitude = Int32.Parse((coordinate.Substring(8, 3)));
-                coordObj.longitude += Int32.Parse((coordinate.Substring(11, 2))) / 60.0;
-                coordObj.longitude += Int32.Parse((coordinate.Substring(13, 3))) / 60000.0;
+                coordObj.longitude = Int32.Parse(coordinate.Substring(8, 3));
+                coordObj.longitude += Int32.Parse(coordinate.Substring(11, 2)) / 60.0;
+                coordObj.longitude += Int32.Parse(coordinate.Substring(13, 3)) / 60000.0;
                 if (coordinate[16] == 'E')
                 {
                 }
