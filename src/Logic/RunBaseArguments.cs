@@ -3,7 +3,7 @@ using System;
 namespace PhotoTrack.Logic
 {
     /// <summary>
-    /// Pairs a delegate with the arguments to call it with. The shown code does not invoke it;
+    /// Pairs a delegate with the arguments to call it with. It does not invoke the delegate;
     /// callers decide when and how it runs.
     /// </summary>
     internal class RunBaseArguments
