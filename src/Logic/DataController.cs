@@ -116,10 +116,7 @@ namespace PhotoTrack.Logic
                         {
                             foreach (GPSImage image in images)
                             {
-                                if (image.Coordinate.HasValue)
-                                {
-                                    kmz.WriteImage(image);
-                                }
+                                kmz.WriteImage(image);
                             }
                         }
                     }
@@ -145,19 +142,16 @@ namespace PhotoTrack.Logic
                 List<string> filenames = new List<string>();
                 foreach (GPSImage image in images)
                 {
-                    if (image.Coordinate.HasValue)
+                    string path = settings.useRemotePath
+                                          ? settings.remotePath.TrimEnd('/') + "/"
+                                          : image.DirectoryName + "\\";
+                    if (settings.embedImages)
                     {
-                        string path = settings.useRemotePath
-                                              ? settings.remotePath.TrimEnd('/') + "/"
-                                              : image.DirectoryName + "\\";
-                        if (settings.embedImages)
-                        {
-                            // Photos that share a file name are linked in the folders that
-                            // KmzWriter embeds them in.
-                            path += KmzWriter.ImageSubfolder(image, filenames);
-                        }
-                        kml.WriteImage(photoStyleId, image, settings.displayImageNames, path);
+                        // Photos that share a file name are linked in the folders that
+                        // KmzWriter embeds them in.
+                        path += KmzWriter.ImageSubfolder(image, filenames);
                     }
+                    kml.WriteImage(photoStyleId, image, settings.displayImageNames, path);
                 }
 
                 if (settings.includeTracks)
