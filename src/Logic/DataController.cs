@@ -80,10 +80,10 @@ namespace PhotoTrack.Logic
 
         /// <summary>
         /// When images are embedded, placemarks must point at the folder inside the archive, so the
-        /// remote path is forced to KmzWriter.IMAGE_PATH without its closing '/', which WriteKMLFile
-        /// adds. This changes the caller's settings object if KmzSettings is a class. The flights and
-        /// the photos that have a position are copied here, on the UI thread, since the UI may add
-        /// flights and photos or set positions while the worker writes.
+        /// remote path is forced to KmzWriter.IMAGE_PATH. This changes the caller's settings object
+        /// if KmzSettings is a class. The flights and the photos that have a position are copied
+        /// here, on the UI thread, since the UI may add flights and photos or set positions while
+        /// the worker writes.
         /// </summary>
         public void WriteKMZFile(string path, KmzSettings settings, RunBaseDelegate finished, AsyncErrorHandler errorHandler)
         {
@@ -97,7 +97,7 @@ namespace PhotoTrack.Logic
                 if (settings.embedImages)
                 {
                     settings.useRemotePath = true;
-                    settings.remotePath = KmzWriter.IMAGE_PATH.TrimEnd('/');
+                    settings.remotePath = KmzWriter.IMAGE_PATH;
                 }
 
                 // The KML is built in a temporary file and then copied into the archive as
